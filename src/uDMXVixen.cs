@@ -43,12 +43,10 @@ namespace uDMXVixen
             get
             {
                 // A single map entry named for the plug-in, at index 0.
-                HardwareMap[] hwMapping = new HardwareMap[]
+                return new HardwareMap[]
 				{
 					new HardwareMap("uDMXVixen", 0)
 				};
-
-                return hwMapping;
             }
         }
 
