@@ -59,8 +59,7 @@ namespace uDMXVixen
         {
             // A fresh array is all zeros already, so the loop below changes no values.
             byte[] Daten = new byte[512];
-            int i = 0;
-            for (i = 0; i < 512; i++ )
+            for (int i = 0; i < 512; i++ )
             {
                 Daten[i] = 0;
             }
